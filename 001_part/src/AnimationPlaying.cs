@@ -39,15 +39,14 @@ public class AnimationPlaying : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-	    bool flag=true;
 	    // Starts the riding loop once, the first frame gameState reads 0.
-	    if(gameStarted!=flag && Constant_Init.gameState==0)
+	    if(!gameStarted && Constant_Init.gameState==0)
 	    {
 	        gameStarted = true;
 	        animation.Play("Take 001");
 	    }        
         // Switches to STANDING only once; on later frames the lean still follows the steering.
-        if (gameEnd != flag && playerDone == flag)
+        if (!gameEnd && playerDone)
 	    {
 	        gameEnd = true;
 	        animation.Play("STANDING");

@@ -18,7 +18,7 @@ public class InstantiateAd : MonoBehaviour
         if (!Ad_exist_flag)
         {
             Ad_exist_flag = true;
-            Transform Admob = (Transform)Instantiate(Ad_Mob, Vector3.zero, Quaternion.identity);
+            Instantiate(Ad_Mob, Vector3.zero, Quaternion.identity);
         }
     }
 }
