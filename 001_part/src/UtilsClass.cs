@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class UtilsClass : MonoBehaviour
 {
-    public UtilsClass()
-    {
-    }
-
     /// <summary>
     /// Maps ComputerCar-N to slot N-1 and PlayerCar to -1.
     /// </summary>
