@@ -12,8 +12,8 @@ public class NativeSharing : MonoBehaviour {
 	void Awake() {
 		
 		// Both networks share handlers, so the popup cannot tell which one posted.
-		IOSSocialManager.instance.addEventListener("facebook_post_success", OnPostSuccses);
-		IOSSocialManager.instance.addEventListener("twitter_post_success", OnPostSuccses);
+		IOSSocialManager.instance.addEventListener("facebook_post_success", OnPostSuccess);
+		IOSSocialManager.instance.addEventListener("twitter_post_success", OnPostSuccess);
 
 		IOSSocialManager.instance.addEventListener("facebook_post_failed", OnPostFailed);
 		IOSSocialManager.instance.addEventListener("twitter_post_failed", OnPostFailed);
@@ -51,7 +51,7 @@ public class NativeSharing : MonoBehaviour {
 		IOSNativePopUpManager.showMessage("Positng example", "Zensalio Post Failed :(");
 	}
 
-	void OnPostSuccses() {
+	void OnPostSuccess() {
 		IOSNativePopUpManager.showMessage("Positng example", "Zensalio Post Success!");
 	}
 }
